@@ -1,0 +1,29 @@
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Markup.Xaml;
+using Avalonia.Interactivity;
+using MsBox.Avalonia;
+using MsBox.Avalonia.Enums;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Markup.Xaml;
+
+namespace AvaloniaApplication1;
+#pragma warning disable
+public partial class MainWindow : Window
+{
+   
+    public MainWindow()
+    {
+        InitializeComponent();
+    }
+    /// <summary>
+    /// Shows the text in a message box unless it is empty; a null Text still passes the check.
+    /// </summary>
+    private void Button1_OnClick(object sender, RoutedEventArgs e)
+    {
+        var t1 = textBox1.Text;
+        if (t1 != "")
+            MessageBoxManager.GetMessageBoxStandard("Caption", t1, ButtonEnum.Ok, Icon.None, WindowStartupLocation.CenterScreen).ShowAsync();
+    }
+}
