@@ -3,14 +3,17 @@ using Avalonia.Markup.Xaml;
 
 namespace AvaloniaApplication1
 {
-    public class MainWindow : Window
+    public partial class MainWindow : Window
     {
         /// <summary>
-        /// Builds the content by parsing XAML at runtime; both gradients run corner to corner.
+        /// Loads the axaml, then parses a panel at runtime and puts it into the axaml's Grid behind
+        /// its controls; both gradients run corner to corner.
         /// </summary>
         public void InitializeComponent(bool loadXaml = true, bool attachDevTools = true)
         {
-            Content = RuntimeXamlLoader.Load(@"<Panel
+            if (loadXaml)
+                AvaloniaXamlLoader.Load(this);
+            var panel = AvaloniaRuntimeXamlLoader.Load(@"<Panel
     xmlns=""https://github.com/avaloniaui"">
     <Panel.Background>
         <LinearGradientBrush StartPoint=""0%,0%""
@@ -38,6 +41,7 @@ namespace AvaloniaApplication1
         </TextBlock>
     </LayoutTransformControl>
 </Panel>");
+            ((Grid)Content).Children.Insert(0, (Control)panel);
         }
     }
 }
