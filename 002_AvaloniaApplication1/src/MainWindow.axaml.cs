@@ -24,6 +24,6 @@ public partial class MainWindow : Window
     {
         var t1 = textBox1.Text;
         if (t1 != "")
-            MessageBoxManager.GetMessageBoxStandard("Caption", t1, ButtonEnum.Ok, MsBox.Avalonia.Enums.Icon.None, WindowStartupLocation.CenterScreen).ShowAsync();
+            MessageBoxManager.GetMessageBoxStandard("Caption", t1, ButtonEnum.Ok, MsBox.Avalonia.Enums.Icon.None, windowStartupLocation: WindowStartupLocation.CenterScreen).ShowAsync();
     }
 }
