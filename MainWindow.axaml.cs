@@ -4,12 +4,8 @@ using Avalonia.Markup.Xaml;
 using Avalonia.Interactivity;
 using MsBox.Avalonia;
 using MsBox.Avalonia.Enums;
-using Avalonia;
-using Avalonia.Controls;
-using Avalonia.Markup.Xaml;
 
 namespace AvaloniaApplication1;
-#pragma warning disable
 public partial class MainWindow : Window
 {
    
