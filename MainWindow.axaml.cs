@@ -18,8 +18,8 @@ public partial class MainWindow : Window
     /// </summary>
     private void Button1_OnClick(object sender, RoutedEventArgs e)
     {
-        var t1 = textBox1.Text;
-        if (t1 != "")
-            MessageBoxManager.GetMessageBoxStandard("Caption", t1, ButtonEnum.Ok, MsBox.Avalonia.Enums.Icon.None, windowStartupLocation: WindowStartupLocation.CenterScreen).ShowAsync();
+        var text = textBox1.Text;
+        if (text != "")
+            MessageBoxManager.GetMessageBoxStandard("Caption", text, ButtonEnum.Ok, MsBox.Avalonia.Enums.Icon.None, windowStartupLocation: WindowStartupLocation.CenterScreen).ShowAsync();
     }
 }
